@@ -6,7 +6,9 @@ namespace JSON
 	public enum OnlyMarkedFields { On, Off }
 	public enum Compressed { On, Off }
 
-	public class MarkedAttribute : Attribute { }
+	public class MarkedAttribute : Attribute
+	{
+	}
 
 	public static class JSONGenerator
 	{
